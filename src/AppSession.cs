@@ -1,0 +1,83 @@
+/*
+ * Keeps the state of one session: its identity, search inputs, paging position, switches,
+ * collected lists and counters, all as public, mutable properties. The constructor gives every
+ * property a starting value, so the lists start empty rather than null. SetData swaps in new
+ * result and log lists as a whole and stamps LastUpdate in UTC.
+ */
+using System;
+using System.Collections.Generic;
+
+namespace Obsalin;
+
+public class AppSession
+{
+    public string? Code { get; set; }
+    public string? Name { get; set; }
+    public string? LastProcess { get; set; }
+    public string? SearchKeyword { get; set; }
+    public string? Category { get; set; }
+
+    public int TargetLimit { get; set; }
+    public bool IsDebug { get; set; }
+    public bool IsLoadImage { get; set; }
+    public int Page { get; set; }
+    public int ScrollKe { get; set; }
+    public bool IsProcessing { get; set; }
+    public bool IsStopScroll { get; set; }
+    public AppSettings? Cfg { get; set; }
+    public List<LeadTarget>? Targets { get; set; }
+    public List<Lead>? Results { get; set; }
+    public List<Log>? Logs { get; set; }
+    public List<string>? ListIds { get; set; }
+    public List<string>? ListIdsStr { get; set; }
+
+    public int JmlInsert { get; set; }
+    public int JmlUpdate { get; set; }
+    public int JmlIgnored { get; set; }
+
+    public DateTime LastUpdate { get; set; }
+
+    /// <summary>
+    /// Page and ScrollKe start at 1, TargetLimit at 10 and the three counters at 0. The AppSettings
+    /// passed in is stored exactly as given.
+    /// </summary>
+    public AppSession(string code, string name, AppSettings cfg)
+    {
+        Code = code;
+        Name = name;
+        LastProcess = "";
+        SearchKeyword = "";
+        Category = "";
+        TargetLimit = 10;
+        IsDebug = false;
+        IsLoadImage = false;
+        Page = 1;
+        ScrollKe = 1;
+        IsProcessing = false;
+        IsStopScroll = false;
+
+        Cfg = cfg;
+        Targets = [];
+        Results = [];
+        Logs = [];
+        ListIds = [];
+        ListIdsStr = [];
+        JmlInsert = 0;
+        JmlUpdate = 0;
+        JmlIgnored = 0;
+
+        LastUpdate = DateTime.UtcNow;
+    }
+
+    /// <summary>
+    /// Stores the caller's list objects by reference, so later changes made through them show up
+    /// here. Null arguments are stored as they are.
+    /// </summary>
+    public void SetData(List<Lead> results, List<Log> logs)
+    {
+        Results = results;
+        Logs = logs;
+
+        LastUpdate = DateTime.UtcNow;
+    }
+}

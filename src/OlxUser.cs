@@ -1,0 +1,9 @@
+/*
+ * Wraps a single nullable data property holding an OlxUserData value.
+ */
+namespace Obsalin;
+
+public class OlxUser
+{
+    public OlxUserData? data { get; set; }
+}
