@@ -54,7 +54,7 @@ namespace Obsalin
             FilterUrls = new UITextBox { Multiline = true, ScrollBars = ScrollBars.Vertical, Left = 10, Top = 40, Width = 550, Height = 380 };
             TabFilters.Controls.AddRange(new Control[] { LblFilterUrls, FilterUrls });
 
-            foreach (FieldInfo field in GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+            foreach (FieldInfo field in typeof(FrmMaOpensooqComSetting).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
             {
                 if (field.GetValue(this) is Control control) control.Name = field.Name;
             }
