@@ -15,6 +15,7 @@ public class CT : BaseConfig<CT>
     public string Password { get; set; }
     public string IsSaveOnlyHasPhone { get; set; }
     public string Interval { get; set; }
+    public string GetList { get; set; }
     public string GetDetail { get; set; }
     public string NextPage { get; set; }
     public string Seconds { get; set; }
@@ -31,6 +32,7 @@ public class CT : BaseConfig<CT>
         Password = "Password";
         IsSaveOnlyHasPhone = "Save only leads that have a phone";
         Interval = "Interval";
+        GetList = "Get list";
         GetDetail = "Get detail";
         NextPage = "Next page";
         Seconds = "seconds";

@@ -124,7 +124,7 @@ namespace Obsalin
             this.IsSaveOnlyHasPhone.Text = CT.IsSaveOnlyHasPhone;
 
             this.LblInterval.Text = CT.Interval;
-            this.LblIntervalList.Text = CT.GetDetail;
+            this.LblIntervalList.Text = CT.GetList;
             this.LblIntervalNextPage.Text = CT.NextPage;
             this.LblIntervalDetail.Text = CT.GetDetail;
             this.LblSecond1.Text = CT.Seconds;
