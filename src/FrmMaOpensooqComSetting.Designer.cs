@@ -61,7 +61,7 @@ namespace Obsalin
 
             ClientSize = new System.Drawing.Size(600, 480);
             Controls.Add(Tab1);
-            Load += FrmInstagramSetting_Load;
+            Load += FrmMaOpensooqComSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             BtnReset.Click += BtnReset_Click;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;

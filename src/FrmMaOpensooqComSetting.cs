@@ -65,7 +65,7 @@ namespace Obsalin
             if (SdhInit) this.SetFilterPhoneInitial();
         }
 
-        private void FrmInstagramSetting_Load(object sender, EventArgs e)
+        private void FrmMaOpensooqComSetting_Load(object sender, EventArgs e)
         {
             this.SetCfg(Session.Cfg);
             SdhInit = true;
