@@ -138,8 +138,8 @@ namespace Obsalin
 
         public void SetFilterPhoneInitial()
         {
-            string alv_msg = "";
-            string alv_Prefix;
+            string message = "";
+            string prefix;
             try
             {
                 this.FilterPhoneInitial.Text = this.FilterPhoneInitial.Text.Replace(Module1.SERT("넘", 1014214975), "");
@@ -147,17 +147,17 @@ namespace Obsalin
 
                 if ((string.IsNullOrEmpty(this.PhoneFormat.Text) == false) && (string.IsNullOrEmpty(this.FilterPhoneInitial.Text) == false))
                 {
-                    alv_Prefix = StringHelper.GetBetween(this.PhoneFormat.Text, Module1.SERT("룔", 379107580), Module1.SERT("᳦", 1859329231));
+                    prefix = StringHelper.GetBetween(this.PhoneFormat.Text, Module1.SERT("룔", 379107580), Module1.SERT("᳦", 1859329231));
 
                     if (string.IsNullOrEmpty(this.FilterPhoneInitial.Text) == false)
                     {
-                        string[] cont = this.FilterPhoneInitial.Text.Split(new[] { Module1.SERT("\uAAD2", 8170217) }, StringSplitOptions.None);
-                        List<string> ckpt = new List<string>();
-                        foreach (string num in cont)
+                        string[] initials = this.FilterPhoneInitial.Text.Split(new[] { Module1.SERT("\uAAD2", 8170217) }, StringSplitOptions.None);
+                        List<string> patterns = new List<string>();
+                        foreach (string num in initials)
                         {
-                            ckpt.Add(alv_Prefix + num + Module1.SERT("\u0BE1\u0BE1", 659557273));
+                            patterns.Add(prefix + num + Module1.SERT("\u0BE1\u0BE1", 659557273));
                         }
-                        alv_msg = string.Join(Module1.SERT("\uED5D\uED51", 1491266929), ckpt);
+                        message = string.Join(Module1.SERT("\uED5D\uED51", 1491266929), patterns);
                     }
                 }
             }
@@ -166,7 +166,7 @@ namespace Obsalin
                 App.Debug("Exception : " + exc.Message, Module1.SERT("嬸嬏嬏嬒嬏", 1061968765));
             }
 
-            this.FilterPhoneInitialInfo.Text = alv_msg + Module1.SERT("鐖鐘", 599036984) + BaseConfig<CT>.Current.PhoneInitial;
+            this.FilterPhoneInitialInfo.Text = message + Module1.SERT("鐖鐘", 599036984) + BaseConfig<CT>.Current.PhoneInitial;
         }
 
         protected override void Dispose(bool disposing)
